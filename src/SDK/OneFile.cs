@@ -62,12 +62,12 @@ namespace pGlyco.SDK
                 // The relative age is wrapped in parentheses here, so ShowTime itself returns the
                 // bare phrase.
                 this.str_timespan_ = "(" + this.ShowTime(_fileInfo.LastWriteTime) + ")";
-                double temp = this.file_size_;
-                string str1, str2;
-                // temp is passed by ref, so GetFileSize may rescale it. The copy keeps file_size_
+                double size = this.file_size_;
+                string num, unit;
+                // size is passed by ref, so GetFileSize may rescale it. The copy keeps file_size_
                 // as the raw byte count.
-                Utils.GetFileSize(ref temp, out str1, out str2);
-                this.str_file_size_ = str1 + str2;
+                Utils.GetFileSize(ref size, out num, out unit);
+                this.str_file_size_ = num + unit;
             }
             catch (Exception ex)
             {
