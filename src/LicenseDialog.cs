@@ -89,7 +89,7 @@ namespace pGlyco
         public bool IsEmailValid()
         {
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"^[\w-\.]+@([\w-]+\.)+[\w-]{2,4}$");
-            return reg.IsMatch(this.email_txt.Text.ToString());
+            return reg.IsMatch(this.email_txt.Text);
         }
 
         /// <summary>
