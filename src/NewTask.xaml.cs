@@ -47,27 +47,27 @@ namespace pGlyco
             string total_path = location + taskname + Constants.SLASH_;
             if (taskname == "" || taskname == null)
             {
-                System.Windows.Forms.MessageBox.Show("The Task Name cannot be empty!!!", "pGlyco", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show("The Task Name cannot be empty!!!", Constants.PGLYCO_NAME_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             else
             {
                 if (taskname.IndexOf(' ') != -1)
                 {
-                    System.Windows.Forms.MessageBox.Show("The Task Name cannot contain space!!!", "pGlyco", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show("The Task Name cannot contain space!!!", Constants.PGLYCO_NAME_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
             }
             if (location == "" || location == null)
             {
-                System.Windows.Forms.MessageBox.Show("The Task Location cannot be empty!!!", "pGlyco", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show("The Task Location cannot be empty!!!", Constants.PGLYCO_NAME_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             // An existing folder is refused rather than reused, so an earlier task's files are
             // never mixed in.
             if (System.IO.Directory.Exists(total_path))
             {
-                System.Windows.Forms.MessageBox.Show("The Directory Already Contains An Item Named '" + taskname + "'", "pGlyco", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show("The Directory Already Contains An Item Named '" + taskname + "'", Constants.PGLYCO_NAME_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             System.IO.Directory.CreateDirectory(total_path);
